@@ -96,6 +96,9 @@ namespace SpamMon
 
         private readonly NotifyIcon notifyIcon = new NotifyIcon();
 
+        //## Base address of the mail filter service, from App.config
+        private static readonly string ServiceUrl = System.Configuration.ConfigurationManager.AppSettings["ServiceUrl"];
+
         frmAbout AboutForm; 
 
         protected override void Dispose(bool disposing)
@@ -145,11 +148,11 @@ namespace SpamMon
 
             if ((txtEmail.Text.Trim().Length > 0) && (txtPasswd.Text.Trim().Length > 0)) 
             {
-                SpamInformation = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=viewspam&range={2}", Username, Password, 1));
-                SureSpamInformation = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=viewsurespam&range={2}", Username, Password, 1));
-                TrustedSenders = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=whitelist", Username, Password));
+                SpamInformation = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=viewspam&range={2}", Username, Password, 1));
+                SureSpamInformation = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=viewsurespam&range={2}", Username, Password, 1));
+                TrustedSenders = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=whitelist", Username, Password));
 
-                string result = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=livecheck", Username, Password));
+                string result = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=livecheck", Username, Password));
                 if (result == "PASS") {
                     this.mnuItemLA.Enabled = true;
                 }
@@ -265,7 +268,7 @@ namespace SpamMon
             this.pnlSETTINGS.Visible = false;
             this.pnlSETTINGS.Dock = DockStyle.None;
 
-            wbStats.Url = new Uri(String.Format("https://admin.mailfilter.example/agentchart.php?username={0}&password={1}", Username, Password));
+            wbStats.Url = new Uri(String.Format(ServiceUrl + "agentchart.php?username={0}&password={1}", Username, Password));
             
             this.pnlSTATSMAIN.BringToFront();
             this.pnlSTATSMAIN.Dock = DockStyle.Fill;
@@ -554,13 +557,13 @@ namespace SpamMon
             switch (Type)
             {
                 case 0:
-                    SpamInformation = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=viewspam&range={2}", Username, Password, Range));
+                    SpamInformation = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=viewspam&range={2}", Username, Password, Range));
                     break;
                 case 1:
-                    SureSpamInformation = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=viewsurespam&range={2}", Username, Password, Range));
+                    SureSpamInformation = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=viewsurespam&range={2}", Username, Password, Range));
                     break;
                 case 2:
-                    TrustedSenders = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=whitelist", Username, Password));
+                    TrustedSenders = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=whitelist", Username, Password));
                     break;
             }
         }
@@ -615,7 +618,7 @@ namespace SpamMon
                 DialogResult dialogresult = MessageBox.Show("Mark all of the current Spam messages as reviewed?", "Review Messages", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialogresult == DialogResult.Yes)
                 {
-                    result = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=review&spamtype=viewspam", Username, Password));
+                    result = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=review&spamtype=viewspam", Username, Password));
                 }
 
                 if (result == "OK")
@@ -629,7 +632,7 @@ namespace SpamMon
                 DialogResult dialogresult = MessageBox.Show("Mark all of the current Sure Spam messages as reviewed?", "Review Messages", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialogresult == DialogResult.Yes)
                 {
-                    result = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=review&spamtype=viewsurespam", Username, Password));
+                    result = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=review&spamtype=viewsurespam", Username, Password));
                 }
 
                 if (result == "OK")
@@ -650,7 +653,7 @@ namespace SpamMon
                     DialogResult dialogresult = MessageBox.Show("Are you sure you want to release the selected messages?", "Release Messages", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dialogresult == DialogResult.Yes)
                     {
-                        string result = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=release&mailitems={2}", Username, Password, messagelist));
+                        string result = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=release&mailitems={2}", Username, Password, messagelist));
                         
                         if (result == "OK")
                         {
@@ -670,7 +673,7 @@ namespace SpamMon
                     DialogResult dialogresult = MessageBox.Show("Are you sure you want to release the selected messages?", "Release Messages", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dialogresult == DialogResult.Yes)
                     {
-                        string result = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=release&mailitems={2}", Username, Password, messagelist));
+                        string result = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=release&mailitems={2}", Username, Password, messagelist));
 
                         if (result == "OK")
                         {
@@ -697,7 +700,7 @@ namespace SpamMon
                     DialogResult dialogresult = MessageBox.Show("Are you sure you want to trust the selected users?", "Trust Users", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dialogresult == DialogResult.Yes)
                     {
-                        string result = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=trust&mailitems={2}", Username, Password, messagelist));
+                        string result = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=trust&mailitems={2}", Username, Password, messagelist));
 
                         if (result == "OK")
                         {
@@ -720,7 +723,7 @@ namespace SpamMon
                     DialogResult dialogresult = MessageBox.Show("Are you sure you want to trust the selected users?", "Trust Users", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dialogresult == DialogResult.Yes)
                     {
-                        string result = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=trust&mailitems={2}", Username, Password, messagelist));
+                        string result = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=trust&mailitems={2}", Username, Password, messagelist));
 
                         if (result == "OK")
                         {
@@ -756,7 +759,7 @@ namespace SpamMon
             }
             else
             {
-                string result = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=login", txtEmail.Text, txtPasswd.Text));
+                string result = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=login", txtEmail.Text, txtPasswd.Text));
                 if (result.Contains("FAIL")) 
                 {
                    InvalidateAccess();
@@ -773,7 +776,7 @@ namespace SpamMon
                     this.Password = txtPasswd.Text;
                     rkClient.SetValue("suspended", Convert.ToString(chkSuspended.Checked));
 
-                    string liveCheck = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=livecheck", Username, Password));
+                    string liveCheck = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=livecheck", Username, Password));
                     if (liveCheck == "PASS")
                     {
                         this.mnuItemLA.Enabled = true;
@@ -795,9 +798,9 @@ namespace SpamMon
             {
                 if (Success == true)
                 {
-                    SpamInformation = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=viewspam&range={2}", Username, Password, 1));
-                    SureSpamInformation = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=viewsurespam&range={2}", Username, Password, 1));
-                    TrustedSenders = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=whitelist", Username, Password));
+                    SpamInformation = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=viewspam&range={2}", Username, Password, 1));
+                    SureSpamInformation = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=viewsurespam&range={2}", Username, Password, 1));
+                    TrustedSenders = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=whitelist", Username, Password));
 
                     ValidAccess();
                 }
@@ -815,7 +818,7 @@ namespace SpamMon
                 DialogResult dialogresult = MessageBox.Show(String.Format("Are you sure you want to add {0} to you trusted list?", txtTrustedUser.Text), "Trust Senders", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialogresult == DialogResult.Yes)
                 {
-                    string result = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=addsender&trustedsender={2}", Username, Password, txtTrustedUser.Text));
+                    string result = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=addsender&trustedsender={2}", Username, Password, txtTrustedUser.Text));
                     if (result == "OK")
                     {
                         txtTrustedUser.Clear();
@@ -838,7 +841,7 @@ namespace SpamMon
                 DialogResult dialogresult = MessageBox.Show("Are you sure you want to remove the selected users from your trusted sender list?", "Removed Trusted Senders", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialogresult == DialogResult.Yes)
                 {
-                    string result = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=deletesenders&senderlist={2}", Username, Password, messagelist));
+                    string result = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=deletesenders&senderlist={2}", Username, Password, messagelist));
                     if (result == "OK")
                     {
                         UpdateSpamInformation(0, 2);
@@ -930,7 +933,7 @@ namespace SpamMon
 		    Hashtable _fieldValues = new Hashtable();
             _fieldValues.Add("email", Username);
 		    _fieldValues.Add("password", Password);
-		    string result = SpamLib.SpamWebRequest.PostData("https://admin.mailfilter.example/agent.php", _fieldNames, _fieldValues);
+		    string result = SpamLib.SpamWebRequest.PostData(ServiceUrl + "agent.php", _fieldNames, _fieldValues);
 
 		    SpamPop sp = new SpamPop();
 		    if (result.Length == 0)
@@ -948,9 +951,9 @@ namespace SpamMon
     			
 			    SpamInfoList items=parseDocument(result);
 			    sp.SetData(Username, Password, items);
-                SpamInformation = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=viewspam&range={2}", Username, Password, 1));
-                SureSpamInformation = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=viewsurespam&range={2}", Username, Password, 1));
-                TrustedSenders = GetWebData(String.Format("https://admin.mailfilter.example/quarantineoutlook.php?username={0}&password={1}&action=whitelist", Username, Password));
+                SpamInformation = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=viewspam&range={2}", Username, Password, 1));
+                SureSpamInformation = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=viewsurespam&range={2}", Username, Password, 1));
+                TrustedSenders = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=whitelist", Username, Password));
 
 		    }
 

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace SpamMon
+{
+    public partial class frmEasterEgg : Form
+    {
+        public frmEasterEgg()
+        {
+            this.InitializeComponent();
+        }
+    }
+}
