@@ -92,10 +92,8 @@ namespace MailFilter
                         return "Error: wrong e-mail address or password";
                     }
                     return String.Join("<br>", agent.Elements("address").Select(address => String.Format("{0}:{1}:{2}:{3}:{4}", address.Value,
-                        this.Messages(agent, "spam").Count(m => m.Attribute("address").Value == address.Value && m.Attribute("reviewed").Value != "true"),
-                        this.Messages(agent, "spam").Count(m => m.Attribute("address").Value == address.Value),
-                        this.Messages(agent, "surespam").Count(m => m.Attribute("address").Value == address.Value && m.Attribute("reviewed").Value != "true"),
-                        this.Messages(agent, "surespam").Count(m => m.Attribute("address").Value == address.Value))));
+                        this.Count(agent, address.Value, "spam", true), this.Count(agent, address.Value, "spam", false),
+                        this.Count(agent, address.Value, "surespam", true), this.Count(agent, address.Value, "surespam", false))));
                 case "/quarantineoutlook.php":
                     return this.Quarantine(this.FindAccount(query["username"], query["password"]), query);
                 case "/agentchart.php":
@@ -201,6 +199,12 @@ namespace MailFilter
         private IEnumerable<XElement> Messages(XElement account, string kind)
         {
             return account.Elements("message").Where(m => m.Attribute("kind").Value == kind).ToList();
+        }
+
+        // The messages of that kind to the address: all of them, or those not yet reviewed.
+        private int Count(XElement account, string address, string kind, bool onlyNew)
+        {
+            return this.Messages(account, kind).Count(m => m.Attribute("address").Value == address && !(onlyNew && m.Attribute("reviewed").Value == "true"));
         }
 
         private int Age(XElement message)
