@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SpamLib;
@@ -57,7 +59,7 @@ namespace Tests
             this.Get<RadTextBox>("txtPasswd").Text = "secret";
             this.Get<RadButton>("sbtnSubmit").PerformClick();
             Assert.Equal("alice@example.com", this.Saved.GetValue("email"));
-            Assert.Equal("secret", this.Saved.GetValue("passwd"));
+            Assert.Equal("secret", Encoding.UTF8.GetString(ProtectedData.Unprotect((byte[])this.Saved.GetValue("passwd"), null, DataProtectionScope.CurrentUser)));
             Assert.Equal("False", this.Saved.GetValue("suspended"));
             Assert.True(this.Get<RadMenuItem>("radMenuItem1").Enabled);
             Assert.True(this.Get<ToolStripItem>("mnuItemLA").Enabled);

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using MailFilter;
 using Microsoft.Win32;
@@ -56,7 +58,7 @@ namespace Tests
         {
             RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\OWN\\ED");
             key.SetValue("email", email);
-            key.SetValue("passwd", password);
+            key.SetValue("passwd", ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
             key.SetValue("suspended", suspended.ToString());
         }
 

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Net;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using System.Data;
@@ -123,8 +124,10 @@ namespace SpamMon
 
             RegistryKey _rkClient = Registry.CurrentUser.CreateSubKey("Software\\OWN\\ED");
             txtEmail.Text = Convert.ToString(_rkClient.GetValue("email", ""));
-            txtPasswd.Text = Convert.ToString(_rkClient.GetValue("passwd", ""));
+            byte[] _passwd = _rkClient.GetValue("passwd") as byte[];
+            txtPasswd.Text = _passwd == null ? "" : Encoding.UTF8.GetString(ProtectedData.Unprotect(_passwd, null, DataProtectionScope.CurrentUser));
             chkSuspended.Checked = Convert.ToBoolean(_rkClient.GetValue("suspended", "false"));
+            _rkClient.Close();
             mnuItemSuspend.Checked = chkSuspended.Checked;
             
             this.Visible = false;
@@ -166,7 +169,9 @@ namespace SpamMon
             {
                 RegistryKey _rkClient = Registry.CurrentUser.CreateSubKey("Software\\OWN\\ED");
                 Username = Convert.ToString(_rkClient.GetValue("email", ""));
-                Password = Convert.ToString(_rkClient.GetValue("passwd", ""));
+                byte[] _passwd = _rkClient.GetValue("passwd") as byte[];
+                Password = _passwd == null ? "" : Encoding.UTF8.GetString(ProtectedData.Unprotect(_passwd, null, DataProtectionScope.CurrentUser));
+                _rkClient.Close();
 
                 if ((Username.Length == 0 || Password.Length == 0) == true)
                 {
@@ -200,6 +205,7 @@ namespace SpamMon
            {
                RegistryKey _logoKey = Registry.LocalMachine.OpenSubKey("Software\\OWN\\SPAMMON");
                InstallPath = (string)_logoKey.GetValue("InstallPath");
+               _logoKey.Close();
            }
            catch (Exception)
            {
@@ -281,6 +287,7 @@ namespace SpamMon
             this.Text = "Settings";
             RegistryKey _rkClient = Registry.CurrentUser.CreateSubKey("Software\\OWN\\ED");
             chkSuspended.Checked = Convert.ToBoolean(_rkClient.GetValue("suspended", "false"));
+            _rkClient.Close();
 
             this.pnlSPAMMAIN.Visible = false;
             this.pnlSPAMMAIN.Dock = DockStyle.None;
@@ -496,7 +503,13 @@ namespace SpamMon
                             this.dataGridView1.DataSource = null;
                         }
                     }
-                    catch (Exception) { }
+                    catch (Exception)
+                    {
+                        if (SpamInformation == "FAIL")
+                        {
+                            MessageBox.Show("There was an error sending your request, please try again later.", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        }
+                    }
                     break;
 
                 //## Populates Sure Spam Information   
@@ -522,7 +535,13 @@ namespace SpamMon
                         }
                             
                     }
-                    catch (Exception) { }
+                    catch (Exception)
+                    {
+                        if (SureSpamInformation == "FAIL")
+                        {
+                            MessageBox.Show("There was an error sending your request, please try again later.", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        }
+                    }
                     break;
 
                 //## Populates Trusted Information
@@ -704,7 +723,7 @@ namespace SpamMon
 
                         if (result == "OK")
                         {
-                            UpdateSpamInformation(1, 0);
+                            UpdateSpamInformation(this.cbDate.SelectedIndex + 1, 0);
                             PopulateDataGrids(0);
                         }
                         else
@@ -727,7 +746,7 @@ namespace SpamMon
 
                         if (result == "OK")
                         {
-                            UpdateSpamInformation(1, 1);
+                            UpdateSpamInformation(this.cbDate.SelectedIndex + 1, 1);
                             PopulateDataGrids(1);
                         }
                         else
@@ -772,9 +791,10 @@ namespace SpamMon
                     RegistryKey rkClient = Registry.CurrentUser.CreateSubKey("Software\\OWN\\ED");
                     rkClient.SetValue("email", txtEmail.Text);
                     this.Username = txtEmail.Text;
-                    rkClient.SetValue("passwd", txtPasswd.Text);
+                    rkClient.SetValue("passwd", ProtectedData.Protect(Encoding.UTF8.GetBytes(txtPasswd.Text), null, DataProtectionScope.CurrentUser));
                     this.Password = txtPasswd.Text;
                     rkClient.SetValue("suspended", Convert.ToString(chkSuspended.Checked));
+                    rkClient.Close();
 
                     string liveCheck = GetWebData(String.Format(ServiceUrl + "quarantineoutlook.php?username={0}&password={1}&action=livecheck", Username, Password));
                     if (liveCheck == "PASS")
@@ -875,6 +895,7 @@ namespace SpamMon
 
         private void mnuItemExit_Click_1(object sender, EventArgs e)
         {
+            this.notifyIcon.Dispose();
             Application.Exit();
         }
 
@@ -1008,7 +1029,7 @@ namespace SpamMon
 
             if (e.RowIndex > -1)
             {
-                if (this.dataGridView1.Rows[e.RowIndex].Cells[0].Value == "True")
+                if (this.dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString() == "True")
                 {
                     this.dataGridView1.Rows[e.RowIndex].Cells[0].Value = "False";
                 }
@@ -1023,7 +1044,7 @@ namespace SpamMon
         {
             if (e.RowIndex > -1)
             {
-                if (this.dgvTrustedSenders.Rows[e.RowIndex].Cells[0].Value == "True")
+                if (this.dgvTrustedSenders.Rows[e.RowIndex].Cells[0].Value.ToString() == "True")
                 {
                     this.dgvTrustedSenders.Rows[e.RowIndex].Cells[0].Value = "False";
                 }
@@ -1038,7 +1059,7 @@ namespace SpamMon
         {
             if (e.RowIndex > -1)
             {
-                if (this.dataGridView2.Rows[e.RowIndex].Cells[0].Value == "True")
+                if (this.dataGridView2.Rows[e.RowIndex].Cells[0].Value.ToString() == "True")
                 {
                     this.dataGridView2.Rows[e.RowIndex].Cells[0].Value = "False";
                 }
@@ -1055,6 +1076,7 @@ namespace SpamMon
             chkSuspended.Checked = mnuItemSuspend.Checked;
             RegistryKey _rkClient = Registry.CurrentUser.CreateSubKey("Software\\OWN\\ED");
             _rkClient.SetValue("suspended", Convert.ToString(chkSuspended.Checked));
+            _rkClient.Close();
             tmrCheck.Enabled = !chkSuspended.Checked;
             if (tmrCheck.Enabled) {
                 tmrCheck_Tick(this, null);
