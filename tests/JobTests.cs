@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Tests
 {
-    // One test a job of ../shared/JOBS.md, through frmMain as Program creates it.
+    // One test a job the program does, through frmMain as Program creates it.
     public class JobTests : Session
     {
         private RegistryKey Saved
